@@ -62,9 +62,9 @@ namespace Datemod
             if (Int32.TryParse(e.Command.CalledArgs[0], out qual))
             {
                 // DaysPlayed is rebuilt from the season number, the new day and the current year.
-                // For example, season 1, day 5, year 2 gives (1*28 + 5) * 2 = 66. It uses whatever
+                // For example, season 1, day 5, year 2 gives 112 + 1*28 + 5 = 145. It uses whatever
                 // year is set when this runs.
-                Game1.stats.DaysPlayed = (uint)((Utility.getSeasonNumber(Game1.currentSeason) * 28 + Convert.ToInt32(qual)) * Game1.year); 
+                Game1.stats.DaysPlayed = (uint)(112 * (Game1.year - 1) + Utility.getSeasonNumber(Game1.currentSeason) * 28 + Convert.ToInt32(qual)); 
                 Game1.dayOfMonth = Convert.ToInt32(qual);
             }
         }

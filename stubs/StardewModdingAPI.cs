@@ -1,4 +1,4 @@
-// Stand-in for the game's mod loader: what the mod calls, the console's dispatch, and the start.
+// Stand-in for the game's mod loader: what the mod calls, the console dispatch and the start.
 using System;
 using System.Collections.Generic;
 using StardewModdingAPI.Events;
@@ -44,10 +44,10 @@ namespace StardewModdingAPI
             {
                 GameEvents.InvokeUpdateTick();
                 CallCommand(line);
-                Console.WriteLine(Game1.currentSeason + " " + Game1.dayOfMonth + ", year " + Game1.year + ", days played " + Game1.stats.DaysPlayed);
+                Console.WriteLine($"{Game1.currentSeason} {Game1.dayOfMonth}, year {Game1.year}, days played {Game1.stats.DaysPlayed}");
                 foreach (var friendship in Game1.player.friendships)
                 {
-                    Console.WriteLine(friendship.Key + ": " + friendship.Value[0]);
+                    Console.WriteLine($"{friendship.Key}: {friendship.Value[0]}");
                 }
             }
         }

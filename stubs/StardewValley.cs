@@ -1,4 +1,4 @@
-// Stand-in for the game: just the state that the mod's commands read and change.
+// Stand-in for the game: just the state that the mod's commands use.
 using System;
 using System.Collections.Generic;
 
@@ -26,9 +26,7 @@ namespace StardewValley
         public void changeFriendship(int amount, NPC n)
         {
             if (n != null)
-            {
                 friendships[n.name][0] += amount;
-            }
         }
     }
 

@@ -31,11 +31,14 @@ namespace Datemod.Tests
         }
 
         [Fact]
-        public void DaySetsTheDayOfMonthAndIgnoresNonNumbers()
+        public void DaySetsTheDayAndDaysPlayedAndIgnoresNonNumbers()
         {
+            Game1.currentSeason = "summer";
+            Game1.year = 2;
             Command.CallCommand("day 5");
             Command.CallCommand("day later");
             Assert.Equal(5, Game1.dayOfMonth);
+            Assert.Equal(145u, Game1.stats.DaysPlayed);
         }
     }
 }
