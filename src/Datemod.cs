@@ -40,9 +40,11 @@ namespace Datemod
             {
                 NPC nps = Game1.getCharacterFromName(npcname);
                 if(nps != null) 
+                {
                     if(!Game1.player.friendships.ContainsKey(nps.name))
                         Game1.player.friendships.Add(nps.name, new int[6]);
-                Game1.player.changeFriendship(Convert.ToInt32(value), nps);
+                    Game1.player.changeFriendship(Convert.ToInt32(value), nps);
+                }
             }
         }
         public static void year_CommandFired(object sender, EventArgsCommand e)

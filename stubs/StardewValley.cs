@@ -25,8 +25,7 @@ namespace StardewValley
 
         public void changeFriendship(int amount, NPC n)
         {
-            if (n != null)
-                friendships[n.name][0] += amount;
+            friendships[n.name][0] += amount;
         }
     }
 
