@@ -1,5 +1,6 @@
 #region
 using System;
+using System.Linq;
 using Microsoft.Xna.Framework;
 using StardewValley;
 using StardewModdingAPI;
@@ -33,10 +34,10 @@ namespace Datemod
         }
         public static void friendship(object sender, EventArgsCommand e)
         {
-            String npcname = e.Command.CalledArgs[0];
+            String npcname = e.Command.CalledArgs.ElementAtOrDefault(0);
             int value = 0;
             // A non-numeric value makes the command do nothing.
-            if (Int32.TryParse(e.Command.CalledArgs[1], out value))
+            if (Int32.TryParse(e.Command.CalledArgs.ElementAtOrDefault(1), out value))
             {
                 NPC nps = Game1.getCharacterFromName(npcname);
                 if(nps != null) 
@@ -50,7 +51,7 @@ namespace Datemod
         public static void year_CommandFired(object sender, EventArgsCommand e)
         {
             int qual = 0;
-            if (Int32.TryParse(e.Command.CalledArgs[0], out qual))
+            if (Int32.TryParse(e.Command.CalledArgs.ElementAtOrDefault(0), out qual))
             {
                 // Only the year changes here; DaysPlayed keeps its old value until the day command
                 // runs.
@@ -61,7 +62,7 @@ namespace Datemod
         public static void day_CommandFired(object sender, EventArgsCommand e)
         {
             int qual = 0;
-            if (Int32.TryParse(e.Command.CalledArgs[0], out qual))
+            if (Int32.TryParse(e.Command.CalledArgs.ElementAtOrDefault(0), out qual))
             {
                 // DaysPlayed is rebuilt from the season number, the new day and the current year.
                 // For example, season 1, day 5, year 2 gives 112 + 1*28 + 5 = 145. It uses whatever

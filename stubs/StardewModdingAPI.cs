@@ -1,4 +1,4 @@
-// Stand-in for the game's mod loader: what the mod calls, the console dispatch and the start.
+// Stand-in for the game's mod loader, and the start.
 using System;
 using System.Collections.Generic;
 using StardewModdingAPI.Events;

@@ -1,4 +1,4 @@
-// Stand-in for the game: just the state that the mod's commands use.
+// Stand-in for the game.
 using System;
 using System.Collections.Generic;
 
