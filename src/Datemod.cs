@@ -67,7 +67,7 @@ namespace Datemod
                 // DaysPlayed is rebuilt from the season number, the new day and the current year.
                 // For example, season 1, day 5, year 2 gives 112 + 1*28 + 5 = 145. It uses whatever
                 // year is set when this runs.
-                Game1.stats.DaysPlayed = (uint)(112 * (Game1.year - 1) + Utility.getSeasonNumber(Game1.currentSeason) * 28 + Convert.ToInt32(qual)); 
+                Game1.stats.DaysPlayed = (uint)(112 * (Game1.year - 1) + Utility.getSeasonNumber(Game1.currentSeason) * 28 + qual); 
                 Game1.dayOfMonth = Convert.ToInt32(qual);
             }
         }
