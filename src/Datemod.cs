@@ -39,36 +39,36 @@ namespace Datemod
             // A non-numeric value makes the command do nothing.
             if (Int32.TryParse(e.Command.CalledArgs.ElementAtOrDefault(1), out value))
             {
-                NPC nps = Game1.getCharacterFromName(npcname);
-                if(nps != null) 
+                NPC npc = Game1.getCharacterFromName(npcname);
+                if(npc != null) 
                 {
-                    if(!Game1.player.friendships.ContainsKey(nps.name))
-                        Game1.player.friendships.Add(nps.name, new int[6]);
-                    Game1.player.changeFriendship(Convert.ToInt32(value), nps);
+                    if(!Game1.player.friendships.ContainsKey(npc.name))
+                        Game1.player.friendships.Add(npc.name, new int[6]);
+                    Game1.player.changeFriendship(Convert.ToInt32(value), npc);
                 }
             }
         }
         public static void year_CommandFired(object sender, EventArgsCommand e)
         {
-            int qual = 0;
-            if (Int32.TryParse(e.Command.CalledArgs.ElementAtOrDefault(0), out qual))
+            int year = 0;
+            if (Int32.TryParse(e.Command.CalledArgs.ElementAtOrDefault(0), out year))
             {
                 // Only the year changes here; DaysPlayed keeps its old value until the day command
                 // runs.
-                Game1.year = qual;
-                Console.WriteLine("Year " + qual);
+                Game1.year = year;
+                Console.WriteLine("Year " + year);
             }
         }
         public static void day_CommandFired(object sender, EventArgsCommand e)
         {
-            int qual = 0;
-            if (Int32.TryParse(e.Command.CalledArgs.ElementAtOrDefault(0), out qual))
+            int day = 0;
+            if (Int32.TryParse(e.Command.CalledArgs.ElementAtOrDefault(0), out day))
             {
                 // DaysPlayed is rebuilt from the season number, the new day and the current year.
                 // For example, season 1, day 5, year 2 gives 112 + 1*28 + 5 = 145. It uses whatever
                 // year is set when this runs.
-                Game1.stats.DaysPlayed = (uint)(112 * (Game1.year - 1) + Utility.getSeasonNumber(Game1.currentSeason) * 28 + qual); 
-                Game1.dayOfMonth = Convert.ToInt32(qual);
+                Game1.stats.DaysPlayed = (uint)(112 * (Game1.year - 1) + Utility.getSeasonNumber(Game1.currentSeason) * 28 + day); 
+                Game1.dayOfMonth = Convert.ToInt32(day);
             }
         }
     }
